@@ -391,7 +391,7 @@ namespace RiverwayModel
             this.cmbTitle.Name = StringPool.GetString114();
             this.cmbTitle.Size = new System.Drawing.Size(192, 23);
             this.cmbTitle.TabIndex = 27;
-            this.cmbTitle.TextChanged += new System.EventHandler(this.cmbTitle_TextChanged);
+            this.cmbTitle.SelectedIndexChanged += new System.EventHandler(this.cmbTitle_TextChanged);
             // 
             // lblTitle
             // 

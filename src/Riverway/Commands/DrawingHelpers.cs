@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Collections.Generic;
-using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.PlottingServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
 using RiverwayModel;
@@ -28,7 +26,7 @@ namespace Riverway.Commands
             {
 
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.
-                DocumentManager.MdiActiveDocument.Editor.WriteMessage(Resources.Message_selectSettingFile);
+                DocumentManager.MdiActiveDocument.Editor.WriteMessage(Resources.StringPool.GetString206());
                 return false;
             }
             return true;
@@ -62,8 +60,8 @@ namespace Riverway.Commands
             Document acadDoc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 
             PromptEntityOptions promptEntityOptions =
-                new PromptEntityOptions(Resources.Message_selectHorizontalAxis);
-            promptEntityOptions.SetRejectMessage(Resources.Message_selectAlignmentOnly);
+                new PromptEntityOptions(Resources.StringPool.GetString207());
+            promptEntityOptions.SetRejectMessage(Resources.StringPool.GetString208());
             promptEntityOptions.AddAllowedClass(typeof(Alignment), false);
 
             PromptEntityResult promptEntityResult = acadDoc.Editor.GetEntity(promptEntityOptions);
@@ -88,8 +86,8 @@ namespace Riverway.Commands
             Document acadDoc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 
             PromptEntityOptions promptEntityOptions =
-                new PromptEntityOptions(Resources.Message_selectLongitudinalSection);
-            promptEntityOptions.SetRejectMessage(Resources.Message_selectProfileViewOnly);
+                new PromptEntityOptions(Resources.StringPool.GetString209());
+            promptEntityOptions.SetRejectMessage(Resources.StringPool.GetString210());
             promptEntityOptions.AddAllowedClass(typeof(ProfileView), false);
 
             PromptEntityResult promptEntityResult = acadDoc.Editor.GetEntity(promptEntityOptions);
@@ -349,7 +347,7 @@ namespace Riverway.Commands
             }
 
             if (blockName == null)
-                throw new Exception(Resources.Message_notFindLayoutInSettingFile);
+                throw new Exception(Resources.StringPool.GetString211());
 
             Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             using (Transaction trans = document.TransactionManager.StartTransaction())
@@ -481,13 +479,13 @@ namespace Riverway.Commands
                     int showXy = Convert.ToInt32(Math.Round(showValue / xyRatio));
 
     
-                    myText.TextString = string.Format( Resources.Message_mapSizeRatio, startValue, showValue);
+                    myText.TextString = string.Format( Resources.StringPool.GetString212(), startValue, showValue);
                     
                     // The horizontal-to-vertical ratio text is appended only when a profile type
                     // string is given.
                     if (profileType != null)                                            // 新增纵面图上显示横纵比例
                     {
-                        myText.TextString = myText.TextString + string.Format(Resources.Message_ratioHorizontalToVertical,
+                        myText.TextString = myText.TextString + string.Format(Resources.StringPool.GetString213(),
                             profileType, showXy);
                     }
 

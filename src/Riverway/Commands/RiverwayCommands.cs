@@ -107,7 +107,7 @@ namespace Riverway.Commands {
             // polylines.
             SectionGenerator.SubdivideSections(matchedSections, polylines, dx, dy);
 
-            SectionGenerator.DrawCenterLines(matchedSections, sections);
+            SectionGenerator.InterpolateElevations(matchedSections, sections);
             SectionGenerator.ExportPointsAndCreateTin(matchedSections, surfaceName, dataFolder);
         }
 
