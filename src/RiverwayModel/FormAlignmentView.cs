@@ -22,10 +22,6 @@ namespace RiverwayModel
         // 0 above the viewport, 1 inside it, 2 no title, scale text or page marker.
         public int TitleLocation;
 
-        // The stations as given; an unchanged field returns them exactly, not as re-parsed text.
-        private readonly double startStation;
-        private readonly double endStation;
-
         public FormAlignmentView(double startStation, double endStation, double drawingLength)
         {
             //
@@ -36,10 +32,9 @@ namespace RiverwayModel
             cmbOutput.SelectedIndex = 3;
             cmbTitleLocation.SelectedIndex = 0;
 
-            this.startStation = startStation;
-            this.endStation = endStation;
-            txtStartStation.Text = startStation.ToString();
-            txtEndStation.Text = endStation.ToString();
+            // "R" gives the stations back exactly, so the last page ends on the alignment.
+            txtStartStation.Text = startStation.ToString("R");
+            txtEndStation.Text = endStation.ToString("R");
             txtDrawingLength.Text = drawingLength.ToString();
 
             // ========================= 绘图布局信息 =========================
@@ -126,8 +121,8 @@ namespace RiverwayModel
             config.title = txtProjectName.Text;
             try
             {
-                StartRange = txtStartStation.Text == startStation.ToString() ? startStation : Convert.ToDouble(txtStartStation.Text);
-                EndRange = txtEndStation.Text == endStation.ToString() ? endStation : Convert.ToDouble(txtEndStation.Text);
+                StartRange = Convert.ToDouble(txtStartStation.Text);
+                EndRange = Convert.ToDouble(txtEndStation.Text);
                 DrawingLength = Convert.ToDouble(txtDrawingLength.Text);
                 config.width = Convert.ToDouble(txtLayoutWidth.Text);
                 config.height = Convert.ToDouble(txtLayoutHeight.Text);

@@ -30,8 +30,9 @@ namespace RiverwayModel
             //
             InitializeComponent();
             // 桩号范围与每页长度的初始值
-            txtStartStation.Text = startStation.ToString();
-            txtEndStation.Text = endStation.ToString();
+            // "R" gives the stations back exactly, so the last page ends on the alignment.
+            txtStartStation.Text = startStation.ToString("R");
+            txtEndStation.Text = endStation.ToString("R");
             txtDrawingLength.Text = drawingLength.ToString();
             // Index 3 maps to ratio 1.0 in cmbOutput_ToNumber, so the default scale is 1:1; the
             // combo must keep at least four items.
