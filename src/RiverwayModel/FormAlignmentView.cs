@@ -138,7 +138,7 @@ namespace RiverwayModel
 
             // No ScaleToModelSpace: the lengths stay in page units. The viewport's CustomScale is
             // 1 / config.scale, and the scale text shows config.scale × 1000.
-            config.scale = cmbOutput_ToNumber(cmbOutput.SelectedIndex);
+            config.scale = FormSectionView.cmbOutput_ToNumber(cmbOutput.SelectedIndex);
             TitleLocation = cmbTitleLocation.SelectedIndex;
             if (!config.IsValid())
             {
@@ -148,33 +148,6 @@ namespace RiverwayModel
 
             this.DialogResult = DialogResult.OK;
 		}
-
-        /// <summary>
-        /// Maps the combo position to the scale denominator / 1000, e.g. 0.5 for 1:500.
-        /// </summary>
-        private double cmbOutput_ToNumber(int index)
-        {
-            double ratio = 1;
-            switch (index)
-            {
-                case 0:
-                    ratio = 0.1;
-                    break;
-                case 1:
-                    ratio = 0.2;
-                    break;
-                case 2:
-                    ratio = 0.5;
-                    break;
-                case 3:
-                    ratio = 1.0;
-                    break;
-                default:
-                    throw new System.Exception("比例选择错误！");
-            }
-
-            return ratio;
-        }
 
         protected override void Dispose(bool disposing)
         {

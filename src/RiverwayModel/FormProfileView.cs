@@ -151,7 +151,7 @@ namespace RiverwayModel
 
             // The scale is set before ScaleToModelSpace, which uses it; IsValid then checks the
             // converted size.
-            config.scale = cmbOutput_ToNumber(cmbOutput.SelectedIndex);
+            config.scale = FormSectionView.cmbOutput_ToNumber(cmbOutput.SelectedIndex);
             config.ScaleToModelSpace();
             if (!config.IsValid())
             {
@@ -163,34 +163,6 @@ namespace RiverwayModel
             onlyOne = chkOnlyOne.Checked;
             this.DialogResult = DialogResult.OK;
 		}
-        /// <summary>
-        /// Maps the combo position to a plotting ratio; any new item needs a case here, or
-        /// selecting it throws.
-        /// </summary>
-        private double cmbOutput_ToNumber(int index)
-        {
-            double ratio = 1;
-            switch (index)
-            {
-                case 0:
-                    ratio = 0.1;
-                    break;
-                case 1:
-                    ratio = 0.2;
-                    break;
-                case 2:
-                    ratio = 0.5;
-                    break;
-                case 3:
-                    ratio=1.0;
-                    break;
-                default:
-                    throw new System.Exception("比例选择错误！");
-            }
-
-            return ratio;
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

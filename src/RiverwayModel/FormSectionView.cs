@@ -152,7 +152,7 @@ namespace RiverwayModel
         /// Maps the combo position to a plotting ratio; any new item needs a case here, or
         /// selecting it throws.
         /// </summary>
-        private double cmbOutput_ToNumber(int index)
+        internal static double cmbOutput_ToNumber(int index)
         {
             double ratio = 1;
             switch (index)
