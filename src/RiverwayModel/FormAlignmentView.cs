@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Autodesk.AutoCAD.DatabaseServices;
 using Resources;
 using Riverway.Commands;
 
@@ -36,72 +35,15 @@ namespace RiverwayModel
             txtStartStation.Text = startStation.ToString("R");
             txtEndStation.Text = endStation.ToString("R");
             txtDrawingLength.Text = drawingLength.ToString();
-
-            // ========================= 绘图布局信息 =========================
-            Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
-            // The template is read into a side database so the open drawing is untouched.
-            db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
-            using (Transaction trans = db.TransactionManager.StartTransaction())
-            {
-                DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
-                foreach (DBDictionaryEntry item in dbLayoutManager)
-                {
-                    // Only paper layouts can serve as page frames.
-                    if (item.Key != "Model")
-                    {
-                        cmbTitle.Items.Add(item.Key);
-                    }
-                }
-            }
-            db.Dispose();
+            FormSectionView.LoadLayouts(cmbTitle, dwtFile);
         }
 
         /// <summary>
-        /// Reads the chosen layout's size from the extents of its entities, the layout's own first
-        /// viewport left out.
+        /// Shows the chosen layout's width and height, as FormSectionView does.
         /// </summary>
         private void cmbTitle_TextChanged(object sender, EventArgs e)
         {
-            if (cmbTitle.SelectedIndex >= 0)
-            {
-                Extents3d ext = new Extents3d();
-                Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
-                db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
-                using (Transaction trans = db.TransactionManager.StartTransaction())
-                {
-                    DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
-                    Layout layout = trans.GetObject(dbLayoutManager.GetAt(cmbTitle.Text), OpenMode.ForRead) as Layout;
-                    BlockTableRecord btr = (BlockTableRecord)trans.GetObject(layout.BlockTableRecordId, OpenMode.ForRead);
-
-                    // 去掉第一个视口
-                    bool isFirst = true;
-                    foreach (ObjectId item in btr)
-                    {
-                        Entity ent = trans.GetObject(item, OpenMode.ForRead) as Entity;
-                        if (ent != null)
-                        {
-                            if (isFirst && ent.GetType() == typeof(Viewport))
-                            {
-                                isFirst = false;
-                                continue;
-                            }
-                            // Entities with no geometric extents are skipped.
-                            try
-                            {
-                                ext.AddExtents(ent.GeometricExtents);
-                            }
-                            catch (System.Exception)
-                            {
-                            }
-                        }
-                    }
-
-                }
-                db.Dispose();
-
-                txtLayoutWidth.Text = Math.Round((ext.MaxPoint.X - ext.MinPoint.X), 0).ToString();
-                txtLayoutHeight.Text = Math.Round((ext.MaxPoint.Y - ext.MinPoint.Y), 0).ToString();
-            }
+            FormSectionView.ShowLayoutSize(cmbTitle, dwtFile, txtLayoutWidth, txtLayoutHeight);
         }
 
 		/// <summary>

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.DatabaseServices;
 using Resources;
 using Riverway.Commands;
 
@@ -37,77 +34,15 @@ namespace RiverwayModel
             // Index 3 maps to ratio 1.0 in cmbOutput_ToNumber, so the default scale is 1:1; the
             // combo must keep at least four items.
             cmbOutput.SelectedIndex = 3;
-
-            // ========================= 绘图布局信息 =========================
-            Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
-            // The template is read into a side database so the open drawing is untouched; if the
-            // file cannot be read this throws and the dialog is never created.
-            db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
-            using (Transaction trans = db.TransactionManager.StartTransaction())
-            {
-                DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
-                foreach (DBDictionaryEntry item in dbLayoutManager)
-                {
-                    // Model space is skipped because only paper layouts can serve as page frames.
-                    if (item.Key != "Model")
-                    {
-                        cmbTitle.Items.Add(item.Key);
-                    }
-                }
-            }
-            // The side database must be disposed explicitly or the template file stays locked.
-            db.Dispose();
+            FormSectionView.LoadLayouts(cmbTitle, dwtFile);
         }
 
         /// <summary>
-        /// Fires on every text change, but the guard limits work to real selections; the template
-        /// is reopened each time because the constructor released it.
+        /// Shows the chosen layout's width and height, as FormSectionView does.
         /// </summary>
         private void cmbTitle_TextChanged(object sender, EventArgs e)
         {
-            if (cmbTitle.SelectedIndex >= 0)
-            {
-                Extents3d ext = new Extents3d();
-                Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
-                db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
-                using (Transaction trans = db.TransactionManager.StartTransaction())
-                {
-                    DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
-                    Layout layout = trans.GetObject(dbLayoutManager.GetAt(cmbTitle.Text), OpenMode.ForRead) as Layout;
-                    BlockTableRecord btr = (BlockTableRecord)trans.GetObject(layout.BlockTableRecordId, OpenMode.ForRead);
-
-                    // 去掉第一个视口
-                    bool isFirst = true;
-                    foreach (ObjectId item in btr)
-                    {
-                        Entity ent = trans.GetObject(item, OpenMode.ForRead) as Entity;
-                        if (ent != null)
-                        {
-                            if (isFirst && ent.GetType()== typeof(Viewport))
-                            {
-                                isFirst = false;
-                                continue;
-                            }
-                            // Entities with no geometric extents throw here; they are skipped so
-                            // the frame size comes from the rest.
-                            try
-                            {
-                                ext.AddExtents(ent.GeometricExtents);
-                            }
-                            catch (System.Exception)
-                            {
-                            }
-                        }
-                    }
-
-                }
-                db.Dispose();
-
-                // Width and height are rounded to whole drawing units, e.g. extents from 0 to
-                // 419.6 give 420.
-                txtLayoutWidth.Text = Math.Round((ext.MaxPoint.X - ext.MinPoint.X), 0).ToString();
-                txtLayoutHeight.Text = Math.Round((ext.MaxPoint.Y - ext.MinPoint.Y), 0).ToString();
-            }
+            FormSectionView.ShowLayoutSize(cmbTitle, dwtFile, txtLayoutWidth, txtLayoutHeight);
         }
 
 		/// <summary>

@@ -28,7 +28,14 @@ namespace RiverwayModel
             // Index 3 maps to ratio 1.0 in cmbOutput_ToNumber, so the default scale is 1:1; the
             // combo must keep at least four items.
             cmbOutput.SelectedIndex = 3;
+            LoadLayouts(cmbTitle, dwtFile);
+        }
 
+        /// <summary>
+        /// Lists the template's paper layouts in the chooser; the plan and profile dialogs share it.
+        /// </summary>
+        internal static void LoadLayouts(ComboBox cmbTitle, string dwtFile)
+        {
             // ========================= 绘图布局信息 =========================
             Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
             // The template is read into a side database so the open drawing is untouched; if the
@@ -51,10 +58,18 @@ namespace RiverwayModel
         }
 
         /// <summary>
-        /// Fires on every text change, but the guard limits work to real selections; the template
+        /// Fires on every selection change, but the guard limits work to real selections; the template
         /// is reopened each time because the constructor released it.
         /// </summary>
         private void cmbTitle_TextChanged(object sender, EventArgs e)
+        {
+            ShowLayoutSize(cmbTitle, dwtFile, txtLayoutWidth, txtLayoutHeight);
+        }
+
+        /// <summary>
+        /// Shows the chosen layout's width and height; the plan and profile dialogs share it.
+        /// </summary>
+        internal static void ShowLayoutSize(ComboBox cmbTitle, string dwtFile, TextBox txtLayoutWidth, TextBox txtLayoutHeight)
         {
             if (cmbTitle.SelectedIndex >= 0)
             {
