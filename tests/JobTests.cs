@@ -205,6 +205,9 @@ namespace Riverway.Tests
                 .Select(h => db.GetObjectId(false, new Handle(h), 0)).ToArray());
             TestHost.Run(addIn.BuildSectionViews, "0,-2000\n", form =>
             {
+                // The chooser offers the template's layouts alone: its first item has a frame size.
+                TestHost.Field<ComboBox>(form, "cmbTitle").SelectedIndex = 0;
+                Assert.Equal("420", TestHost.Field<TextBox>(form, "txtLayoutWidth").Text);
                 TestHost.PickLayout(form, "A3");
                 TestHost.Field<Button>(form, "btnFinish").PerformClick();
             });

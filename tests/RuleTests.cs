@@ -348,7 +348,7 @@ namespace Riverway.Tests
         // ------------------------------------------------------------ PageSetting
 
         [Theory]
-        [InlineData("bottom", 1000, true)]      // bottom is not part of the height sum
+        [InlineData("bottom", 65, false)]       // both margins count: 10 + 65 + 5 + 5 + 15 = height
         [InlineData("left", 0, true)]           // margins may be zero
         [InlineData("width", 0, false)]
         [InlineData("height", 0, false)]
@@ -360,10 +360,10 @@ namespace Riverway.Tests
         [InlineData("bottom", -1, false)]
         [InlineData("interval", -1, false)]
         [InlineData("left", 90, false)]         // left + right = width
-        [InlineData("top", 75, false)]          // top + title + ratio + 3 intervals = height
+        [InlineData("top", 75, false)]          // top + bottom + title + ratio + 3 intervals > height
         [InlineData("titleHeight", 70, false)]
         [InlineData("ratioHeight", 70, false)]
-        [InlineData("interval", 30, false)]     // 10 + 5 + 5 + 3 * 30 > 100
+        [InlineData("interval", 30, false)]     // 10 + 10 + 5 + 5 + 3 * 30 > 100
         public void PageSetting_IsValid(string field, double value, bool valid)
         {
             var setting = new PageSetting

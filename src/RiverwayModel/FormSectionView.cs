@@ -28,6 +28,8 @@ namespace RiverwayModel
             // Index 3 maps to ratio 1.0 in cmbOutput_ToNumber, so the default scale is 1:1; the
             // combo must keep at least four items.
             cmbOutput.SelectedIndex = 3;
+            // The designer's sample items are no layouts of the template; only the template's are listed.
+            cmbTitle.Items.Clear();
             LoadLayouts(cmbTitle, dwtFile);
         }
 
@@ -38,23 +40,30 @@ namespace RiverwayModel
         {
             // ========================= 绘图布局信息 =========================
             Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
-            // The template is read into a side database so the open drawing is untouched; if the
-            // file cannot be read this throws and the dialog is never created.
-            db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
-            using (Transaction trans = db.TransactionManager.StartTransaction())
+            try
             {
-                DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
-                foreach (DBDictionaryEntry item in dbLayoutManager)
+                // The template is read into a side database so the open drawing is untouched; if the
+                // file cannot be read this throws and the dialog is never created.
+                db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
+                using (Transaction trans = db.TransactionManager.StartTransaction())
                 {
-                    // Model space is skipped because only paper layouts can serve as page frames.
-                    if (item.Key != "Model")
+                    DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
+                    foreach (DBDictionaryEntry item in dbLayoutManager)
                     {
-                        cmbTitle.Items.Add(item.Key);
+                        // Model space is skipped because only paper layouts can serve as page frames.
+                        if (item.Key != "Model")
+                        {
+                            cmbTitle.Items.Add(item.Key);
+                        }
                     }
                 }
             }
-            // The side database must be disposed explicitly or the template file stays locked.
-            db.Dispose();
+            finally
+            {
+                // The side database must be disposed explicitly, even when reading fails, or the
+                // template file stays locked.
+                db.Dispose();
+            }
         }
 
         /// <summary>
@@ -75,39 +84,45 @@ namespace RiverwayModel
             {
                 Extents3d ext = new Extents3d();
                 Autodesk.AutoCAD.DatabaseServices.Database db = new Autodesk.AutoCAD.DatabaseServices.Database();
-                db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
-                using (Transaction trans = db.TransactionManager.StartTransaction())
+                try
                 {
-                    DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
-                    Layout layout = trans.GetObject(dbLayoutManager.GetAt(cmbTitle.Text), OpenMode.ForRead) as Layout;
-                    BlockTableRecord btr = (BlockTableRecord)trans.GetObject(layout.BlockTableRecordId, OpenMode.ForRead);
-
-                    // 去掉第一个视口
-                    bool isFirst = true;
-                    foreach (ObjectId item in btr)
+                    db.ReadDwgFile(dwtFile, FileOpenMode.OpenTryForReadShare, false, null);
+                    using (Transaction trans = db.TransactionManager.StartTransaction())
                     {
-                        Entity ent = trans.GetObject(item, OpenMode.ForRead) as Entity;
-                        if (ent != null)
+                        DBDictionary dbLayoutManager = (DBDictionary)trans.GetObject(db.LayoutDictionaryId, OpenMode.ForRead);
+                        Layout layout = trans.GetObject(dbLayoutManager.GetAt(cmbTitle.Text), OpenMode.ForRead) as Layout;
+                        BlockTableRecord btr = (BlockTableRecord)trans.GetObject(layout.BlockTableRecordId, OpenMode.ForRead);
+
+                        // 去掉第一个视口
+                        bool isFirst = true;
+                        foreach (ObjectId item in btr)
                         {
-                            if (isFirst && ent.GetType()== typeof(Viewport))
+                            Entity ent = trans.GetObject(item, OpenMode.ForRead) as Entity;
+                            if (ent != null)
                             {
-                                isFirst = false;
-                                continue;
-                            }
-                            // Entities with no geometric extents throw here; they are skipped so
-                            // the frame size comes from the rest.
-                            try
-                            {
-                                ext.AddExtents(ent.GeometricExtents);
-                            }
-                            catch (System.Exception)
-                            {
+                                if (isFirst && ent.GetType()== typeof(Viewport))
+                                {
+                                    isFirst = false;
+                                    continue;
+                                }
+                                // Entities with no geometric extents throw here; they are skipped so
+                                // the frame size comes from the rest.
+                                try
+                                {
+                                    ext.AddExtents(ent.GeometricExtents);
+                                }
+                                catch (System.Exception)
+                                {
+                                }
                             }
                         }
-                    }
 
+                    }
                 }
-                db.Dispose();
+                finally
+                {
+                    db.Dispose();
+                }
 
                 // Width and height are rounded to whole drawing units, e.g. extents from 0 to
                 // 419.6 give 420.

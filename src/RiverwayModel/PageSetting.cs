@@ -64,9 +64,9 @@ namespace RiverwayModel
             {
                 return false;
             }
-            // Bottom is not part of this sum. The vertical layout reserves three gaps between
-            // areas, and some height must remain for the drawing.
-            if (top + titleHeight + ratioHeight + 3 * interval >= height)
+            // The vertical layout reserves both margins and three gaps between areas, and some
+            // height must remain for the drawing.
+            if (top + bottom + titleHeight + ratioHeight + 3 * interval >= height)
             {
                 return false;
             }

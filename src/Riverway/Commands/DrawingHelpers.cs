@@ -322,57 +322,63 @@ namespace Riverway.Commands
             Autodesk.AutoCAD.DatabaseServices.ObjectId layoutId;
             Database database = new Database();
 
-            // The template is read into a separate database that is not shown in the editor, and
-            // it is disposed at the end. The active drawing is not affected.
-            database.ReadDwgFile(fileName, FileOpenMode.OpenTryForReadShare, false, null);
-
-            string blockName = null;
-            using (Transaction trans = database.TransactionManager.StartTransaction())
+            try
             {
-                DBDictionary dBDictionary = trans.GetObject(database.LayoutDictionaryId, OpenMode.ForRead) as DBDictionary;
+                // The template is read into a separate database that is not shown in the editor, and
+                // it is disposed at the end, even when a step fails. The active drawing is not affected.
+                database.ReadDwgFile(fileName, FileOpenMode.OpenTryForReadShare, false, null);
 
-                foreach (DBDictionaryEntry item in dBDictionary)
+                string blockName = null;
+                using (Transaction trans = database.TransactionManager.StartTransaction())
                 {
-                    // Layouts are matched by exact name. If no layout matches, blockName stays
-                    // null and the method throws below.
-                    if (item.Key != layout) { continue; }
+                    DBDictionary dBDictionary = trans.GetObject(database.LayoutDictionaryId, OpenMode.ForRead) as DBDictionary;
 
-                    Layout pLayout = trans.GetObject(item.Value, OpenMode.ForRead) as Layout;
-
-                    // The layout's block table record name is what Database.Insert copies into the
-                    // active drawing.
-                    blockName = (trans.GetObject(pLayout.BlockTableRecordId, OpenMode.ForRead) as BlockTableRecord).Name;
-                    break;
-                }
-            }
-
-            if (blockName == null)
-                throw new Exception(Resources.StringPool.GetString211());
-
-            Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-            using (Transaction trans = document.TransactionManager.StartTransaction())
-            {
-                // The block is inserted under a new GUID name, so repeated imports never clash
-                // with each other or with existing blocks.
-                layoutId = document.Database.Insert(blockName, uniqueName(), database, true);
-                // 清除图框中的一切自带视口
-                BlockTableRecord blockTableRecord =
-                           trans.GetObject(layoutId, OpenMode.ForRead) as
-                           BlockTableRecord;
-
-                // Only the first viewport found is erased, because the loop breaks after it.
-                foreach (ObjectId entId in blockTableRecord)
-                {
-                    Viewport vp = trans.GetObject(entId, OpenMode.ForWrite) as Viewport;
-                    if (vp != null)
+                    foreach (DBDictionaryEntry item in dBDictionary)
                     {
-                        vp.Erase();
+                        // Layouts are matched by exact name. If no layout matches, blockName stays
+                        // null and the method throws below.
+                        if (item.Key != layout) { continue; }
+
+                        Layout pLayout = trans.GetObject(item.Value, OpenMode.ForRead) as Layout;
+
+                        // The layout's block table record name is what Database.Insert copies into the
+                        // active drawing.
+                        blockName = (trans.GetObject(pLayout.BlockTableRecordId, OpenMode.ForRead) as BlockTableRecord).Name;
                         break;
                     }
                 }
-                trans.Commit();
+
+                if (blockName == null)
+                    throw new Exception(Resources.StringPool.GetString211());
+
+                Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+                using (Transaction trans = document.TransactionManager.StartTransaction())
+                {
+                    // The block is inserted under a new GUID name, so repeated imports never clash
+                    // with each other or with existing blocks.
+                    layoutId = document.Database.Insert(blockName, uniqueName(), database, true);
+                    // 清除图框中的一切自带视口
+                    BlockTableRecord blockTableRecord =
+                               trans.GetObject(layoutId, OpenMode.ForRead) as
+                               BlockTableRecord;
+
+                    // Only the first viewport found is erased, because the loop breaks after it.
+                    foreach (ObjectId entId in blockTableRecord)
+                    {
+                        Viewport vp = trans.GetObject(entId, OpenMode.ForWrite) as Viewport;
+                        if (vp != null)
+                        {
+                            vp.Erase();
+                            break;
+                        }
+                    }
+                    trans.Commit();
+                }
             }
-            database.Dispose();
+            finally
+            {
+                database.Dispose();
+            }
 
             return layoutId;
         }//end function
