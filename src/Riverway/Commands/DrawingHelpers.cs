@@ -250,8 +250,8 @@ namespace Riverway.Commands
             Point2d p1 = stationPair.First().Location;
             Point2d p2 = stationPair.Last().Location;
 
-            // The centre starts from a point derived from the pair's first and last locations.
-            Point2d center = GeometryHelper.Distance(p1, p2);
+            // The centre starts midway between the pair's first and last locations.
+            Point2d center = GeometryHelper.Midpoint(p1, p2);
             Vector2d v2 = p1.GetVectorTo(p2).GetNormal();
 
             Line2d line = new Line2d(p1, p2);
@@ -280,7 +280,7 @@ namespace Riverway.Commands
             {
                 center += v.DivideBy(dis * 0.5);
             }
-            location = GeometryHelper.Distance(center);
+            location = GeometryHelper.ToPoint3d(center);
 
             // The returned angle is the direction from the first station to the last in the XY
             // plane, in radians.

@@ -12,10 +12,10 @@ namespace Riverway.Commands
         /// </summary>
         public static double Distance(Point3d p1, Point3d p2)
         {
-            return Distance(p1).GetDistanceTo(Distance(p2));
+            return ToPoint2d(p1).GetDistanceTo(ToPoint2d(p2));
         }
 
-        public static Point2d Distance(Point3d p)
+        public static Point2d ToPoint2d(Point3d p)
         {
             return new Point2d(p.X, p.Y);
         }
@@ -23,12 +23,12 @@ namespace Riverway.Commands
         /// <summary>
         /// The point midway between the two.
         /// </summary>
-        public static Point2d Distance(Point2d p1, Point2d p2)
+        public static Point2d Midpoint(Point2d p1, Point2d p2)
         {
             return new Point2d((p1.X + p2.X) / 2, (p1.Y + p2.Y) / 2);
         }
 
-        public static Point3d Distance(Point2d p)
+        public static Point3d ToPoint3d(Point2d p)
         {
             return new Point3d(p.X, p.Y, 0);
         }

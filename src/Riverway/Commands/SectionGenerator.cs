@@ -179,9 +179,9 @@ namespace Riverway.Commands
                 }
                 else
                 {
-                    // Equal values for the first and last hits give no direction across the
+                    // First and last hits at the same plan position give no direction across the
                     // channel, so the fit is abandoned.
-                    if (GeometryHelper.Distance(first).IsEqualTo(GeometryHelper.Distance(last)))
+                    if (GeometryHelper.ToPoint2d(first).IsEqualTo(GeometryHelper.ToPoint2d(last)))
                     {
                         result = null;
                     }
