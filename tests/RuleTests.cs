@@ -295,9 +295,9 @@ namespace Riverway.Tests
         [InlineData(AxisTitleLocationType.Center, 10, 20, 100, 90)]
         [InlineData(AxisTitleLocationType.Right, 10, 20, 100, 100)]
         [InlineData(AxisTitleLocationType.Left, 90, 20, 100, 90)]
-        public void ComputeAxisLength_TakesTheTitleMarginOffAndKeepsAtLeastOrigin(AxisTitleLocationType location, double origin, double margin, double length, double expected)
+        public void ComputeTitleAllowance_TakesTheViewHeightOffAndKeepsAtLeastTheTitleHeight(AxisTitleLocationType location, double titleHeight, double viewHeight, double axisTitleHeight, double expected)
         {
-            Assert.Equal(expected, DrawingHelpers.ComputeAxisLength(origin, margin, location, length), 9);
+            Assert.Equal(expected, DrawingHelpers.ComputeTitleAllowance(titleHeight, viewHeight, location, axisTitleHeight), 9);
         }
 
         [Fact]

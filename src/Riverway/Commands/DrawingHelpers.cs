@@ -35,11 +35,11 @@ namespace Riverway.Commands
         /// 选择插入点
         /// </summary>
         /// <returns></returns>
-        public static bool PickPoint(string prommt, out Point3d p)
+        public static bool PickPoint(string prompt, out Point3d p)
         {
             Editor editor =
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            PromptPointOptions promptPointOptions = new PromptPointOptions(prommt);
+            PromptPointOptions promptPointOptions = new PromptPointOptions(prompt);
             promptPointOptions.AllowNone = false;
             PromptPointResult promptPointResult = editor.GetPoint(promptPointOptions);
             if (promptPointResult.Status == PromptStatus.OK)
@@ -287,11 +287,11 @@ namespace Riverway.Commands
             return v2.Angle;
         }
 
-        public static ProfileView CreateProfileView(ProfileData stationPair, ObjectId alignmentId, Point3d location, string style,
-            ObjectId sectionSampleId, ObjectId paletteSettingId)
+        public static ProfileView CreateProfileView(ProfileData range, ObjectId alignmentId, Point3d location, string name,
+            ObjectId bandSetId, ObjectId styleId)
         {
 
-            ObjectId profileViewId = ProfileView.Create(alignmentId, location, style, sectionSampleId, paletteSettingId);
+            ObjectId profileViewId = ProfileView.Create(alignmentId, location, name, bandSetId, styleId);
             using (Transaction trans = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.
                MdiActiveDocument.Database.TransactionManager.StartTransaction())
             {
@@ -302,8 +302,8 @@ namespace Riverway.Commands
                     // The start and end stations only take effect in user-specified range mode, so
                     // the mode is set before them.
                     profileView.StationRangeMode = StationRangeType.UserSpecified;
-                    profileView.StationStart = stationPair.MinStation;
-                    profileView.StationEnd = stationPair.MaxStation;
+                    profileView.StationStart = range.MinStation;
+                    profileView.StationEnd = range.MaxStation;
                 }
                 trans.Commit();
 
@@ -383,23 +383,23 @@ namespace Riverway.Commands
             return layoutId;
         }//end function
 
-        public static double ComputeAxisLength(double origin, double marginLeft,
-            AxisTitleLocationType titleLocation, double viewPortL)
+        public static double ComputeTitleAllowance(double titleHeight, double viewHeight,
+            AxisTitleLocationType titleLocation, double axisTitleHeight)
         {
-            double dx = viewPortL;
+            double dx = axisTitleHeight;
             if (titleLocation == AxisTitleLocationType.Left)
             {
-                dx -= marginLeft;
+                dx -= viewHeight;
             }
             else if (titleLocation == AxisTitleLocationType.Center)
             {
-                // With a centred axis title only half of the left margin is taken off the viewport
-                // length.
-                dx -= marginLeft / 2;
+                // With a centred axis title only half of the view height is taken off the axis
+                // title height.
+                dx -= viewHeight / 2;
             }
 
-            // The axis length is never less than origin.
-            return Math.Max(origin, dx);
+            // The allowance is never less than the graph title height.
+            return Math.Max(titleHeight, dx);
         }
 
         private static ObjectId CreateBlockFromLayout(Point3d position, ObjectId layoutId, double scale)
@@ -508,7 +508,7 @@ namespace Riverway.Commands
 
 
         public static ObjectId AddPageTitleBlock(Point3d position, ObjectId layoutId,
-            PageSetting pageSetting, string startValue, string xyRatio)
+            PageSetting pageSetting, string startValue, string profileType)
         {
             ObjectId blockId = CreateBlockFromLayout(position, layoutId, pageSetting.scale);
             // x is the horizontal centre of the frame area inside the left and right margins.
@@ -525,12 +525,12 @@ namespace Riverway.Commands
 
             y -= pageSetting.interval + pageSetting.ratioHeight;
             CreateRatioTXT(new Point3d(x, y, 0.0), pageSetting.ratioHeight, startValue, pageSetting.scale,
-                          pageSetting.xyRatio, xyRatio);
+                          pageSetting.xyRatio, profileType);
             return blockId;
         }//end
 
         public static void ExplodeViewportBlock(Point3d position, ObjectId layoutId, PageSetting pageSetting,
-            string startValue, int viewPortStatus, out Viewport viewport, out BlockReference viewPortTextRect)
+            string startValue, int titleLocation, out Viewport viewport, out BlockReference viewPortTextRect)
         {
             viewport = null;
             viewPortTextRect = null;
@@ -581,14 +581,14 @@ namespace Riverway.Commands
                 trans.Commit();
             }
 
-            // Status 2 adds no text. Status 0 puts the ratio one interval above the viewport top.
-            // Any other status puts it inside, below the top.
-            if (viewport != null && viewPortStatus != 2)
+            // Title location 2 adds no text. Location 0 puts the ratio one interval above the
+            // viewport top. Any other location puts it inside, below the top.
+            if (viewport != null && titleLocation != 2)
             {
                 double x = (viewport.GeometricExtents.MinPoint.X +
                     viewport.GeometricExtents.MaxPoint.X) / 2;
                 double y = viewport.GeometricExtents.MaxPoint.Y;
-                if (viewPortStatus == 0)
+                if (titleLocation == 0)
                 {
                     y += pageSetting.interval;
                 }
@@ -609,7 +609,7 @@ namespace Riverway.Commands
 
         }//
 
-        public static void DrawScaleMarker(Point3d center, double thickness, double txtH, int exCent, int gxCent)
+        public static void DrawPageMarker(Point3d center, double radius, double textHeight, int pageNumber, int pageCount)
         {
             Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 
@@ -618,16 +618,16 @@ namespace Riverway.Commands
                 BlockTableRecord spaceDefinition =
                     trans.GetObject(document.Database.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord;
 
-                // The marker is a circle with radius equal to thickness, split by a horizontal
-                // diameter. One number is drawn above the line and one below it.
-                using (Circle circle = new Circle(center, new Vector3d(0.0, 0.0, 1.0), thickness))
+                // The marker is a circle split by a horizontal diameter. The page number is drawn
+                // above the line and the page count below it.
+                using (Circle circle = new Circle(center, new Vector3d(0.0, 0.0, 1.0), radius))
                 {
                     spaceDefinition.AppendEntity(circle);
                     trans.AddNewlyCreatedDBObject(circle, true);
                 }
 
-                using (Line line = new Line(center.Add(new Vector3d(-thickness, 0.0, 0.0)),
-                    center.Add(new Vector3d(thickness, 0.0, 0.0))))
+                using (Line line = new Line(center.Add(new Vector3d(-radius, 0.0, 0.0)),
+                    center.Add(new Vector3d(radius, 0.0, 0.0))))
                 {
                     spaceDefinition.AppendEntity(line);
                     trans.AddNewlyCreatedDBObject(line, true);
@@ -635,9 +635,9 @@ namespace Riverway.Commands
 
                 using (DBText myText1 = new DBText())
                 {
-                    myText1.Position = center.Add(new Vector3d(0, (thickness - txtH) / 2, 0));
-                    myText1.Height = txtH;
-                    myText1.TextString = exCent.ToString();
+                    myText1.Position = center.Add(new Vector3d(0, (radius - textHeight) / 2, 0));
+                    myText1.Height = textHeight;
+                    myText1.TextString = pageNumber.ToString();
                     myText1.HorizontalMode = TextHorizontalMode.TextCenter;
                     myText1.AlignmentPoint = myText1.Position;
                     spaceDefinition.AppendEntity(myText1);
@@ -646,9 +646,9 @@ namespace Riverway.Commands
 
                 using (DBText myText2 = new DBText())
                 {
-                    myText2.Position = center.Add(new Vector3d(0, -(thickness - txtH) / 2 - txtH, 0));
-                    myText2.Height = txtH;
-                    myText2.TextString = gxCent.ToString();
+                    myText2.Position = center.Add(new Vector3d(0, -(radius - textHeight) / 2 - textHeight, 0));
+                    myText2.Height = textHeight;
+                    myText2.TextString = pageCount.ToString();
                     myText2.HorizontalMode = TextHorizontalMode.TextCenter;
                     myText2.AlignmentPoint = myText2.Position;
                     spaceDefinition.AppendEntity(myText2);

@@ -211,7 +211,7 @@ namespace Riverway.Commands {
                     if (titleLocation != 2) {
                         Extents3d extents = frameViewport.GeometricExtents;
                         Point3d maxPoint = extents.MaxPoint;
-                        DrawingHelpers.DrawScaleMarker(
+                        DrawingHelpers.DrawPageMarker(
                             maxPoint.Add(new Vector3d(-config.interval - config.circleR,
                                 (config.interval + config.circleR) * (titleLocation == 0 ? 1 : -1), 0)), config.circleR,
                             config.pageNumHeight, pageIndex + 1, pages.Count);
@@ -368,7 +368,7 @@ namespace Riverway.Commands {
                 for (int pageIndex = 0; pageIndex < pageCount; pageIndex++) {
                     DrawingHelpers.AddPageTitleBlock(position, layoutId, config, Resources.StringPool.GetString183(),
                         Resources.StringPool.GetString184());
-                    DrawingHelpers.DrawScaleMarker(
+                    DrawingHelpers.DrawPageMarker(
                         position.Add(new Vector3d(config.width - config.right - config.interval - config.circleR,
                             -config.top - config.interval - config.circleR, 0))
                        , config.circleR, config.pageNumHeight, pageIndex + 1, profiles.Count);
@@ -392,7 +392,7 @@ namespace Riverway.Commands {
                                 - newView.GeometricExtents.MinPoint.Y;
                     // The height adds the bottom bands and the axis/title allowance. That
                     // allowance depends on where the left axis title sits.
-                    viewHeight += bottomBandHeight + DrawingHelpers.ComputeAxisLength(titleHeight, viewHeight, titleLocation, axisTitleHeight);
+                    viewHeight += bottomBandHeight + DrawingHelpers.ComputeTitleAllowance(titleHeight, viewHeight, titleLocation, axisTitleHeight);
 
                     //计算调整
                     x += (usableWidth - viewWidth) / 2;
@@ -516,7 +516,7 @@ namespace Riverway.Commands {
                     //填图算法
                     double viewHeight = sectionView.GeometricExtents.MaxPoint.Y -
                                 sectionView.GeometricExtents.MinPoint.Y;
-                    viewHeight += tickHeight + DrawingHelpers.ComputeAxisLength(titleHeight, viewHeight, titleLocation, axisTitleHeight);
+                    viewHeight += tickHeight + DrawingHelpers.ComputeTitleAllowance(titleHeight, viewHeight, titleLocation, axisTitleHeight);
                     // A view that does not fit in the remaining height starts a new page. A view
                     // taller than a whole fresh page is still placed there and overruns the page.
                     if (viewHeight > remainingHeight) {
@@ -556,7 +556,7 @@ namespace Riverway.Commands {
 
                 // Pages are numbered from 1, and every marker shows the same total.
                 for (int pageNumber = 1; pageNumber <= markerPoints.Count; pageNumber++) {
-                    DrawingHelpers.DrawScaleMarker(markerPoints[pageNumber - 1], config.circleR, config.pageNumHeight, pageNumber, markerPoints.Count);
+                    DrawingHelpers.DrawPageMarker(markerPoints[pageNumber - 1], config.circleR, config.pageNumHeight, pageNumber, markerPoints.Count);
                 }
 
                 tr.Commit();
