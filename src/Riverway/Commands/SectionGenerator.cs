@@ -87,7 +87,7 @@ namespace Riverway.Commands
             DirectoryInfo directoryInfo = new DirectoryInfo(directory);
             foreach (FileInfo file in directoryInfo.GetFiles())
             {
-                if (!(file.Extension != StringPool.GetString201()))
+                if (file.Extension == StringPool.GetString201())
                 {
                     sections.Add(new List<Point3d>());
                     using (StreamReader reader = file.OpenText())
@@ -106,8 +106,7 @@ namespace Riverway.Commands
                                     double x = Convert.ToDouble(fields[2]);
                                     double y = Convert.ToDouble(fields[3]);
                                     double z = Convert.ToDouble(fields[4]);
-                                    (from e in sections
-                                     select e).Last<List<Point3d>>().Add(new Point3d(x, y, z));
+                                    sections.Last().Add(new Point3d(x, y, z));
                                 }
                                 catch (Exception)
                                 {
@@ -117,8 +116,7 @@ namespace Riverway.Commands
                     }
                     // A file that yields fewer than two points cannot define a section line, so
                     // its section is dropped.
-                    if ((from e in sections
-                         select e).Last<List<Point3d>>().Count < 2)
+                    if (sections.Last().Count < 2)
                     {
                         sections.RemoveAt(sections.Count - 1);
                     }
@@ -167,13 +165,11 @@ namespace Riverway.Commands
         {
             bool reverse = false;
             List<List<Point3d>> result;
-            using (Line baseLine = new Line((sections[0][0]), (from e in sections[0]
-                                                              select e).Last<Point3d>()))
+            using (Line baseLine = new Line(sections[0][0], sections[0].Last()))
             {
                 Point3d first;
                 Point3d last;
-                if (!TryIntersect(polylines[0], baseLine, out first) || !TryIntersect((from e in polylines
-                                                                                      select e).Last<Polyline>(), baseLine, out last))
+                if (!TryIntersect(polylines[0], baseLine, out first) || !TryIntersect(polylines.Last(), baseLine, out last))
                 {
                     result = null;
                 }
@@ -205,8 +201,7 @@ namespace Riverway.Commands
                                 section.Reverse();
                             }
                             double lastDistance = -1.0;
-                            using (Line sectionLine = new Line(section[0], (from e in section
-                                                                            select e).Last<Point3d>()))
+                            using (Line sectionLine = new Line(section[0], section.Last()))
                             {
                                 foreach (Polyline polyline in polylines)
                                 {
@@ -224,8 +219,7 @@ namespace Riverway.Commands
                                         return null;
                                     }
                                     lastDistance = distance;
-                                    (from e in result
-                                     select e).Last<List<Point3d>>().Add(hit);
+                                    result.Last().Add(hit);
                                 }
                             }
                         }
@@ -335,7 +329,7 @@ namespace Riverway.Commands
             for (int index = 0; index < pointCount - 1; index++)
             {
                 List<double> lengths = (from section in sections
-                                        select GeometryHelper.Distance(section[index], section[index + 1])).ToList<double>();
+                                        select GeometryHelper.Distance(section[index], section[index + 1])).ToList();
                 lengths.Sort();
                 int count = Convert.ToInt32(Math.Round(lengths[(lengths.Count - 1) / 2] / spacing));
                 if (count < 1)
@@ -418,7 +412,7 @@ namespace Riverway.Commands
                 List<Point3d> profile = measuredSections[k];
                 List<Point3d> section = sections[indices[k]];
                 List<double> profileDistances = (from point in profile
-                                                 select GeometryHelper.Distance(point, profile[0])).ToList<double>();
+                                                 select GeometryHelper.Distance(point, profile[0])).ToList();
                 int segment = 1;
                 for (int j = 0; j < section.Count; j++)
                 {
@@ -464,7 +458,7 @@ namespace Riverway.Commands
                     }
                     for (int n = startIndex + 1; n < endIndex; n++)
                     {
-                        double ratio = distances[n - startIndex - 1] / distances.Last<double>();
+                        double ratio = distances[n - startIndex - 1] / distances.Last();
                         double z = Lerp(sections[startIndex][j].Z, sections[endIndex][j].Z, ratio);
                         sections[n][j] = new Point3d(sections[n][j].X, sections[n][j].Y, z);
                     }
@@ -478,8 +472,6 @@ namespace Riverway.Commands
         public static void ExportPointsAndCreateTin(List<List<Point3d>> sections, string surfaceName, string folder)
         {
             string filePath = Path.Combine(folder, surfaceName + StringPool.GetString202());
-            Document document;
-            CivilDocument civilDocument;
             // The point file is written and closed before the surface reads it. FileMode.Create
             // overwrites an existing file of the same name.
             using (StreamWriter writer = new StreamWriter(new FileStream(filePath, FileMode.Create)))
@@ -488,17 +480,12 @@ namespace Riverway.Commands
                 {
                     foreach (Point3d point in section)
                     {
-                        writer.WriteLine(StringPool.GetString203(), new object[]
-                        {
-                        point.X,
-                        point.Y,
-                        point.Z
-                        });
+                        writer.WriteLine(StringPool.GetString203(), point.X, point.Y, point.Z);
                     }
                 }
             }
-            document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-            civilDocument = Autodesk.Civil.ApplicationServices.CivilApplication.ActiveDocument;
+            Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+            CivilDocument civilDocument = Autodesk.Civil.ApplicationServices.CivilApplication.ActiveDocument;
             using (Transaction transaction = document.TransactionManager.StartTransaction())
             {
                 ObjectId surfaceId = Autodesk.Civil.DatabaseServices.TinSurface.Create(document.Database, surfaceName);
