@@ -175,7 +175,7 @@ namespace Riverway.Tests
             Document doc = TestHost.Open(Sample);
             SaveTemplate();
             RiverwayCommands.IsLicensed = true;
-            TestHost.Run(addIn.BuildProfileVIews, "22\n23\n0,-1000\n", form =>
+            TestHost.Run(addIn.BuildProfileViews, "22\n23\n0,-1000\n", form =>
             {
                 TestHost.PickLayout(form, "A3");
                 TestHost.Fill(form, "txtDrawingLength", "200");

@@ -21,7 +21,7 @@ namespace RiverwayModel
 	/// </summary>
 	public class RiverwayModel : IExtensionApplication
 	{
-		#region initialize and termiate
+		#region initialize and terminate
 		/// <summary>
 		/// Settings are loaded once when AutoCAD loads the assembly, resolved next to this assembly
 		/// rather than the working directory.
@@ -54,7 +54,7 @@ namespace RiverwayModel
 		}
 
 		[CommandMethod("DALVEVIK_CALDAZA_BuildProfileViews")]
-		public void BuildProfileVIews()
+		public void BuildProfileViews()
 		{
             RiverwayCommands.CreateProfileViews();
 		}

@@ -165,9 +165,7 @@ namespace Riverway.Commands
         public static List<ProfileData> BuildProfileRanges(Alignment alignment, double start, double end, double interval)
         {
             // 返回变量
-            List<ProfileData> results = null;
-
-            results = new List<ProfileData>();
+            List<ProfileData> results = new List<ProfileData>();
             // Page count rounds up, so a range that does not divide evenly gets one extra page.
             // Example: start 0, end 250, interval 100 gives Ceiling(2.5) = 3 pages. A zero
             // interval or end before start yields no useful pages.
@@ -319,7 +317,7 @@ namespace Riverway.Commands
         /// <returns></returns>
         public static ObjectId ImportLayoutFromFile(string fileName, string layout)
         {
-            Autodesk.AutoCAD.DatabaseServices.ObjectId layoutId;
+            ObjectId layoutId;
             Database database = new Database();
 
             try

@@ -150,8 +150,6 @@ namespace Riverway.Commands {
             }
 
             //新建布局空间
-            Point3d position;
-            ObjectId layoutId;
             using (Transaction tr = doc.TransactionManager.StartTransaction()) {
                 LayoutManager layoutManager = LayoutManager.Current;
                 // The timestamp suffix keeps each run's layout name distinct from earlier ones.
@@ -191,8 +189,8 @@ namespace Riverway.Commands {
             }
 
             //开始绘制数据
-            position = new Point3d(0, 1000, 0);
-            layoutId = DrawingHelpers.ImportLayoutFromFile(dwtFile, layoutName);
+            Point3d position = new Point3d(0, 1000, 0);
+            ObjectId layoutId = DrawingHelpers.ImportLayoutFromFile(dwtFile, layoutName);
             for (int pageIndex = 0; pageIndex < pages.Count; pageIndex++) {
                 DrawingHelpers.ExplodeViewportBlock(position, layoutId, config, Resources.StringPool.GetString168(), titleLocation, out Viewport frameViewport, out BlockReference frameBlock);
                 using (Transaction tr = doc.TransactionManager.StartTransaction()) {
