@@ -40,7 +40,7 @@ namespace RiverwayModel
         /// <summary>
         /// Shows the chosen layout's width and height, as FormSectionView does.
         /// </summary>
-        private void cmbTitle_TextChanged(object sender, EventArgs e)
+        private void cmbTitle_SelectedIndexChanged(object sender, EventArgs e)
         {
             FormSectionView.ShowLayoutSize(cmbTitle, dwtFile, txtLayoutWidth, txtLayoutHeight);
         }
@@ -321,7 +321,7 @@ namespace RiverwayModel
             this.cmbTitle.Name = StringPool.GetString114();
             this.cmbTitle.Size = new System.Drawing.Size(192, 23);
             this.cmbTitle.TabIndex = 27;
-            this.cmbTitle.SelectedIndexChanged += new System.EventHandler(this.cmbTitle_TextChanged);
+            this.cmbTitle.SelectedIndexChanged += new System.EventHandler(this.cmbTitle_SelectedIndexChanged);
             // 
             // lblTitle
             // 

@@ -70,7 +70,7 @@ namespace RiverwayModel
         /// Fires on every selection change, but the guard limits work to real selections; the template
         /// is reopened each time because the constructor released it.
         /// </summary>
-        private void cmbTitle_TextChanged(object sender, EventArgs e)
+        private void cmbTitle_SelectedIndexChanged(object sender, EventArgs e)
         {
             ShowLayoutSize(cmbTitle, dwtFile, txtLayoutWidth, txtLayoutHeight);
         }
@@ -421,7 +421,7 @@ namespace RiverwayModel
             this.cmbTitle.Name = StringPool.GetString114();
             this.cmbTitle.Size = new System.Drawing.Size(192, 23);
             this.cmbTitle.TabIndex = 27;
-            this.cmbTitle.SelectedIndexChanged += new System.EventHandler(this.cmbTitle_TextChanged);
+            this.cmbTitle.SelectedIndexChanged += new System.EventHandler(this.cmbTitle_SelectedIndexChanged);
             // 
             // lblTitle
             // 
